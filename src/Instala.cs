@@ -17,6 +17,7 @@ namespace Instala
 
         public Instala()
         {
+            InitializeComponent();
         }
 
         public override void Install(System.Collections.IDictionary stateSaver)
@@ -77,6 +78,7 @@ namespace Instala
         private void InitializeComponent()
         {
             components = new Container();
+            this.AfterInstall += new InstallEventHandler(this.Instala_AfterInstall);
         }
     }
 }
