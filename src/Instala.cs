@@ -48,7 +48,7 @@ namespace Instala
                     proceso.Start();
                 }
 
-
+                proceso.Dispose();
 
 
                
