@@ -30,7 +30,7 @@ namespace Instala
                 base.Install(stateSaver);
 
                 Process proceso = new Process();
-                StrPath = Assembly.GetExecutingAssembly().Location.ToString();
+                StrPath = Assembly.GetExecutingAssembly().Location;
                 // Replace is case-sensitive and swaps every match in the full path, so this relies
                 // on this assembly's file name; C:\App\Instala.dll becomes
                 // C:\App\INSTALAR_SQL.EXE.
@@ -63,7 +63,7 @@ namespace Instala
 
         private void Instala_AfterInstall(object sender, InstallEventArgs e)
         {
-            StrPath = Assembly.GetExecutingAssembly().Location.ToString();
+            StrPath = Assembly.GetExecutingAssembly().Location;
         }
 
         protected override void Dispose(bool disposing)
