@@ -43,7 +43,7 @@ namespace Instala
                 // it.
                 if (Context.Parameters["SQL"] == "1")
                 {
-                    proceso.StartInfo.Arguments += " /SQL="+ 1;
+                    proceso.StartInfo.Arguments += " /SQL=1";
                     // Does not wait for the program to exit.
                     proceso.Start();
                 }
